@@ -477,7 +477,7 @@ namespace AutoActionsEditor
 			e.DrawDefault = true;
 			
 			// If in edit mode AND this is the item being edited
-			if (!lv.Enabled && (lv.SelectedIndices[0] == e.ItemIndex))
+			if (editing && (lv.SelectedIndices[0] == e.ItemIndex))
 			{
 				e.DrawDefault = false;
 				

@@ -140,5 +140,37 @@ namespace AutoActionsEditor.Tests
             StringAssert.Contains("<AutoActionsList>", File.ReadAllText("AutoActionsList.xml"));
             Assert.AreEqual(0, Rows.Items.Count);
         }
+
+        [Test]
+        public void ApplyWritesBothFilesAndRestartsTheAutomationProgram()
+        {
+            File.Copy(Path.Combine(StubsFolder, "AutoIt3"), "AutoIt3");
+            Start(List);
+            Rows.Items[1].Checked = true;
+            Select(-1);
+            // Closes any box that Apply would wait on, so that a fault fails the test instead of hanging it.
+            List<string> boxes = new List<string>();
+            System.Windows.Forms.Timer watchdog = new System.Windows.Forms.Timer { Interval = 5000 };
+            watchdog.Tick += delegate {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) {
+                    boxes.Add(box.Text);
+                    box.Close();
+                }
+            };
+            watchdog.Start();
+            Click("tbtnApply");
+            watchdog.Stop();
+            Assert.IsEmpty(boxes);
+
+            StringAssert.Contains("$WindowActivated_Triggers[0] = 'Untitled'", File.ReadAllText("actions.au3"));
+            XmlDocument saved = new XmlDocument();
+            saved.Load("AutoActionsList.xml");
+            Assert.AreEqual("true", saved.SelectSingleNode("//Action[Type='Script']/Enabled").InnerText);
+            Assert.IsFalse(Get<bool>("actionsChanged"));
+            Stopwatch waited = Stopwatch.StartNew();
+            while (!File.Exists("autoit-starts.log") && waited.ElapsedMilliseconds < 10000)
+                Thread.Sleep(50);
+            StringAssert.EndsWith("started with: auto.au3\n", File.ReadAllText("autoit-starts.log"));
+        }
     }
 }
