@@ -708,7 +708,12 @@ namespace AutoActionsEditor
 		
 		void tmrDragScroll_Tick(object sender, EventArgs e)
 		{
-			
+			// Scroll one row in dragScrollDirection (0 up, 1 down), stopping at the first or last row.
+			if (listActions.TopItem == null)
+				return;
+			int topIndex = listActions.TopItem.Index + (dragScrollDirection == 0 ? -1 : 1);
+			if (topIndex >= 0 && topIndex < listActions.Items.Count)
+				listActions.TopItem = listActions.Items[topIndex];
 		}
 		
 		// This is a fairly typical series of radio button switch event handlers...

@@ -142,6 +142,32 @@ namespace AutoActionsEditor.Tests
         }
 
         [Test]
+        public void DragScrollsAtTheEdgesAndDropMovesTheRow()
+        {
+            Start("<AutoActionsList>\n" + string.Concat(Enumerable.Range(0, 60).Select(i =>
+                "<Action><Type>Command</Type><Command>c" + i + "</Command><Activation>OnStartup</Activation></Action>\n")) + "</AutoActionsList>");
+            EventArgs none = EventArgs.Empty;
+            Set("dragScrollDirection", 0);
+            Call(form, "tmrDragScroll_Tick", this, none);
+            Assert.AreEqual(0, Rows.TopItem.Index);
+            Set("dragScrollDirection", 1);
+            Call(form, "tmrDragScroll_Tick", this, none);
+            Call(form, "tmrDragScroll_Tick", this, none);
+            Application.DoEvents();
+            Assert.AreEqual(2, Rows.TopItem.Index);
+            Set("dragScrollDirection", 0);
+            Call(form, "tmrDragScroll_Tick", this, none);
+            Assert.AreEqual(1, Rows.TopItem.Index);
+
+            Select(2);
+            Rectangle target = Rows.Items[4].Bounds;
+            Point screen = Rows.PointToScreen(new Point(target.X + 30, target.Y + target.Height / 2));
+            Call(form, "listActions_DragDrop", Rows, new DragEventArgs(null, 0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.AreEqual(new[] { "c1", "c3", "c4", "c2", "c5" }, Enumerable.Range(1, 5).Select(i => RowAction(i).Command).ToArray());
+            Assert.IsTrue(Get<bool>("actionsChanged"));
+        }
+
+        [Test]
         public void ApplyWritesBothFilesAndRestartsTheAutomationProgram()
         {
             File.Copy(Path.Combine(StubsFolder, "AutoIt3"), "AutoIt3");
