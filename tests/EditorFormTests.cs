@@ -142,6 +142,137 @@ namespace AutoActionsEditor.Tests
         }
 
         [Test]
+        public void ConfigUserCommandPathBecomesTheBrowseFolder()
+        {
+            Start(List);
+            Assert.IsTrue(Get<bool>("configFileFound"));
+            Assert.AreEqual(folder, Get<OpenFileDialog>("ofdBrowse").InitialDirectory);
+        }
+
+        [Test]
+        public void WindowBoundsColumnsAndSelectionComeBackAfterClosing()
+        {
+            Start(List);
+            form.Bounds = new Rectangle(40, 50, 800, 560);
+            Rows.Columns[1].Width = 150;
+            Select(3);
+            form.Close();
+
+            Start(null);
+            Assert.AreEqual(new Size(800, 560), form.Size);
+            Assert.AreEqual(150, Rows.Columns[1].Width);
+            Assert.AreEqual(new[] { 3 }, Rows.SelectedIndices.Cast<int>().ToArray());
+        }
+
+        [Test]
+        public void RadioButtonsShowTheirPanelsAndSetWhatMayBeChosen()
+        {
+            Start(List);
+            Get<RadioButton>("rbtnActionScript").Checked = true;
+            Assert.IsTrue(Get<Panel>("pnlActionScript").Visible);
+            Assert.IsFalse(Get<TableLayoutPanel>("pnlActionCommand").Visible);
+
+            Get<RadioButton>("rbtnActionSeparator").Checked = true;
+            Assert.IsTrue(Get<Panel>("pnlActionSeparator").Visible);
+            Assert.IsFalse(Get<GroupBox>("gbActivation").Enabled);
+            Assert.IsFalse(Get<GroupBox>("gbScope").Enabled);
+            Get<RadioButton>("rbtnActionCommand").Checked = true;
+            Assert.IsTrue(Get<GroupBox>("gbActivation").Enabled && Get<GroupBox>("gbScope").Enabled);
+
+            Get<RadioButton>("rbtnScopeProgram").Checked = true;
+            Assert.IsTrue(Get<Panel>("pnlScopeProgram").Visible);
+            foreach (string activation in new[] { "rbtnActivationWinProg", "rbtnActivationStartup" })
+            {
+                Get<RadioButton>("rbtnActivationHotkey").Checked = true;
+                Get<RadioButton>("rbtnScopeWindow").Checked = true;
+                Get<RadioButton>(activation).Checked = true;
+                Assert.IsTrue(Get<RadioButton>("rbtnScopeGlobal").Checked, activation);
+                Assert.IsTrue(Get<Panel>("pnlScopeGlobal").Visible, activation);
+                Assert.IsFalse(Get<RadioButton>("rbtnScopeWindow").Enabled || Get<RadioButton>("rbtnScopeProgram").Enabled, activation);
+            }
+            Assert.IsFalse(Get<Panel>("pnlActivationWindow").Visible || Get<Panel>("pnlActivationHotkey").Visible);
+            Get<RadioButton>("rbtnActivationWinProg").Checked = true;
+            Assert.IsTrue(Get<Panel>("pnlActivationWindow").Visible);
+
+            TextBox winProg = Get<TextBox>("tbActivationWinProg");
+            PropertyInfo cueText = winProg.GetType().GetProperty("CueText");
+            Get<CheckBox>("cbActivationWinProgIsProgram").Checked = true;
+            Assert.AreEqual("Process name", cueText.GetValue(winProg, null));
+            Get<CheckBox>("cbActivationWinProgIsProgram").Checked = false;
+            Assert.AreEqual("AutoIt window string", cueText.GetValue(winProg, null));
+        }
+
+        [Test]
+        public void AddInsertsBeforeTheSelectedRowOrAppends()
+        {
+            Start(List);
+            Compose("first.exe", "^1");
+            Select(1);
+            Click("tbtnAdd");
+            Assert.AreEqual("first.exe", RowAction(1).Command);
+            Assert.AreEqual("Hotkey: Ctrl+1", Rows.Items[1].SubItems[1].Text);
+            Assert.IsTrue(Get<bool>("actionsChanged"));
+
+            Compose("last.exe", "^2");
+            Select(-1);
+            Click("tbtnAdd");
+            Assert.AreEqual(6, Rows.Items.Count);
+            Assert.AreEqual("last.exe", RowAction(5).Command);
+        }
+
+        [Test]
+        public void ResetCurrentReturnsTheComposerToANewAction()
+        {
+            Start(List);
+            Get<RadioButton>("rbtnActionScript").Checked = true;
+            Get<TextBox>("tbActionScript").Text = "Beep()";
+            Get<RadioButton>("rbtnActivationStartup").Checked = true;
+            Click("tbtnResetCurrent");
+            Assert.IsTrue(Get<RadioButton>("rbtnActionCommand").Checked);
+            Assert.IsTrue(Get<RadioButton>("rbtnActivationHotkey").Checked);
+            Assert.AreEqual("", Get<TextBox>("tbActionScript").Text);
+        }
+
+        [Test]
+        public void EditSavesIntoTheRowAndCancelRestoresTheComposer()
+        {
+            Start(List);
+            Compose("composing.exe", "^c");
+            Select(0);
+            Click("tbtnEdit");
+            Assert.IsTrue(Get<bool>("_editing"));
+            Assert.IsFalse(Rows.Enabled || Get<ToolStripButton>("tbtnAdd").Enabled || Get<ToolStripButton>("tbtnApply").Enabled);
+            Assert.AreEqual("notepad.exe", Get<TextBox>("tbActionCommand").Text);
+            Get<TextBox>("tbActionCommand").Text = "wordpad.exe";
+            Click("tbtnSaveEdit");
+            Assert.IsTrue(Rows.Enabled);
+            Assert.AreEqual("wordpad.exe", RowAction(0).Command);
+            Assert.AreEqual("Command: wordpad.exe", Rows.Items[0].Text);
+            Assert.IsTrue(Get<bool>("actionsChanged"));
+
+            Get<TextBox>("tbActionCommand").Text = "composing.exe";
+            Select(1);
+            Click("tbtnEdit");
+            Assert.AreEqual("Beep()", Get<TextBox>("tbActionScript").Text);
+            Click("tbtnCancelEdit");
+            Assert.IsFalse(Get<bool>("_editing"));
+            Assert.AreEqual("composing.exe", Get<TextBox>("tbActionCommand").Text);
+            Assert.IsTrue(Get<RadioButton>("rbtnActionCommand").Checked);
+            Assert.AreEqual("Script: Beep()", Rows.Items[1].Text);
+        }
+
+        [Test]
+        public void RowCheckBoxSetsEnabledAndMarksTheListChangedExceptForSeparators()
+        {
+            Start(List);
+            Rows.Items[2].Checked = false;
+            Assert.IsFalse(Get<bool>("actionsChanged"));
+            Rows.Items[1].Checked = true;
+            Assert.IsTrue(Get<bool>("actionsChanged"));
+            Assert.IsTrue(RowAction(1).Enabled);
+        }
+
+        [Test]
         public void DragScrollsAtTheEdgesAndDropMovesTheRow()
         {
             Start("<AutoActionsList>\n" + string.Concat(Enumerable.Range(0, 60).Select(i =>
@@ -197,6 +328,27 @@ namespace AutoActionsEditor.Tests
             while (!File.Exists("autoit-starts.log") && waited.ElapsedMilliseconds < 10000)
                 Thread.Sleep(50);
             StringAssert.EndsWith("started with: auto.au3\n", File.ReadAllText("autoit-starts.log"));
+        }
+
+        [Test]
+        public void ListSaveAndReadKeepEveryField()
+        {
+            Start(null);
+            Action full = new Action {
+                Enabled = false, Type = ActionType.Script, Command = "c.exe", ScriptText = "a\r\nb",
+                SeparatorTitle = "t", Activation = ActionActivation.ProgramActive,
+                ActivationHotkey = new ActionHotkey("!{F4}"), ActivationWindow = "w", ActivationProgram = "p.exe",
+                ActivationWindowRequireActive = false, ActivationProgramRequireActive = false,
+                Scope = ActionScope.WindowSpecific, ScopeWindow = "sw", ScopeProgram = "sp"
+            };
+            Rows.Items.Add((ListViewItem)Activator.CreateInstance(typeof(Action).Assembly.GetType("AutoActionsEditor.ActionListViewItem"), full));
+            Call(form, "saveActionsList", "saved.xml");
+            StringAssert.Contains("<ActivationHotkey>!{F4}</ActivationHotkey>", File.ReadAllText("saved.xml"));
+            Action read = ((List<Action>)Call(form, "readActionsList", "saved.xml")).Single();
+            foreach (FieldInfo f in typeof(Action).GetFields())
+                if (f.Name != "ActivationHotkey")
+                    Assert.AreEqual(f.GetValue(full), f.GetValue(read), f.Name);
+            Assert.AreEqual(new[] { Keys.Menu, Keys.F4 }, read.ActivationHotkey.KeysList);
         }
     }
 }
