@@ -7,7 +7,6 @@ namespace AutoActionsEditor
     /// <summary>
     /// Typed DataSet holding the key mappings table that ActionHotkey fills and joins against.
     /// </summary>
-    [Serializable]
     public class KeyMappingsDataSet : DataSet
     {
         public class KeyMappingsDataTable : TypedTableBase<KeyMappingsRow>
