@@ -286,8 +286,11 @@ namespace AutoActionsEditor
 			// Create an instance of the XmlSerializer specifying type and namespace.
 			XmlSerializer listSerializer = new XmlSerializer(typeof(Action));
 			
-			while (reader.Read())
+			// A read Action leaves the reader on the node after it, which may be the next Action.
+			bool onNextNode = false;
+			while (onNextNode || reader.Read())
 			{
+				onNextNode = false;
 				// Only elements named Action are deserialized. Anything else in the file, the root
 				// element included, is stepped over, and a bad entry is logged and skipped.
 				if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Action")
@@ -295,6 +298,7 @@ namespace AutoActionsEditor
 					try {
 						Action newAction = (Action)listSerializer.Deserialize(reader);
 						actionsToReturn.Add(newAction);
+						onNextNode = true;
 					} catch (Exception ex) {
 						Console.WriteLine("Error loading action #" + actionNumber + ": " + ex.Message);
 					}

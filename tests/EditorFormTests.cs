@@ -349,6 +349,13 @@ namespace AutoActionsEditor.Tests
                 if (f.Name != "ActivationHotkey")
                     Assert.AreEqual(f.GetValue(full), f.GetValue(read), f.Name);
             Assert.AreEqual(new[] { Keys.Menu, Keys.F4 }, read.ActivationHotkey.KeysList);
+            // Nothing between the Action elements: each one is still read, in order.
+            File.WriteAllText("one-line.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<AutoActionsList>"
+                + string.Concat(new[] { "one", "two", "three", "four" }.Select(c =>
+                    "<Action><Type>Command</Type><Command>" + c + ".exe</Command><Activation>OnStartup</Activation></Action>"))
+                + "</AutoActionsList>");
+            Assert.AreEqual(new[] { "one.exe", "two.exe", "three.exe", "four.exe" },
+                ((List<Action>)Call(form, "readActionsList", "one-line.xml")).Select(a => a.Command).ToArray());
         }
     }
 }
