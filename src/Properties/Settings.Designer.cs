@@ -7,7 +7,7 @@ namespace AutoActionsEditor.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("100, 100, 746, 522")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100, 100, 1000, 522")]
         public global::System.Drawing.Rectangle FormBounds {
             get {
                 return ((global::System.Drawing.Rectangle)(this["FormBounds"]));
