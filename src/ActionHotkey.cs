@@ -118,7 +118,7 @@ namespace AutoActionsEditor
             AddKeyMapping(Keys.Oemcomma, ",");
             AddKeyMapping(Keys.OemMinus, "-");
             AddKeyMapping(Keys.OemPeriod, ".");
-            AddKeyMapping(Keys.OemQuestion, "?");
+            AddKeyMapping(Keys.OemQuestion, "/");
             AddKeyMapping(Keys.Oemtilde, "`");
             AddKeyMapping(Keys.OemOpenBrackets, "[");
             AddKeyMapping(Keys.OemBackslash, "\\");

@@ -171,12 +171,12 @@ namespace AutoActionsEditor
 			this.tableLayoutMain.ColumnCount = 1;
 			this.tableLayoutMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tableLayoutMain.Controls.Add(this.tableLayoutTop, 0, 1);
-			this.tableLayoutMain.Controls.Add(this.listActions, 0, 1);
+			this.tableLayoutMain.Controls.Add(this.listActions, 0, 2);
 			this.tableLayoutMain.Controls.Add(this.toolStrip, 0, 0);
 			this.tableLayoutMain.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tableLayoutMain.Location = new System.Drawing.Point(0, 0);
 			this.tableLayoutMain.Name = "tableLayoutMain";
-			this.tableLayoutMain.RowCount = 2;
+			this.tableLayoutMain.RowCount = 3;
 			this.tableLayoutMain.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			this.tableLayoutMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 73F));
 			this.tableLayoutMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));

@@ -288,26 +288,28 @@ namespace AutoActionsEditor
 			
 			// A read Action leaves the reader on the node after it, which may be the next Action.
 			bool onNextNode = false;
-			while (onNextNode || reader.Read())
-			{
-				onNextNode = false;
-				// Only elements named Action are deserialized. Anything else in the file, the root
-				// element included, is stepped over, and a bad entry is logged and skipped.
-				if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Action")
+			try {
+				while (onNextNode || reader.Read())
 				{
-					try {
-						Action newAction = (Action)listSerializer.Deserialize(reader);
-						actionsToReturn.Add(newAction);
-						onNextNode = true;
-					} catch (Exception ex) {
-						Console.WriteLine("Error loading action #" + actionNumber + ": " + ex.Message);
+					onNextNode = false;
+					// Only elements named Action are deserialized. Anything else in the file, the root
+					// element included, is stepped over, and a bad entry is logged and skipped.
+					if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Action")
+					{
+						try {
+							Action newAction = (Action)listSerializer.Deserialize(reader);
+							actionsToReturn.Add(newAction);
+							onNextNode = true;
+						} catch (Exception ex) {
+							Console.WriteLine("Error loading action #" + actionNumber + ": " + ex.Message);
+						}
+						actionNumber++;
 					}
-					actionNumber++;
-				}
-			} // foreach action in list
-			
-			// All done!
-			reader.Close();
+				} // foreach action in list
+			} finally {
+				// All done!
+				reader.Close();
+			}
 			return actionsToReturn;
 		}
 		

@@ -38,8 +38,8 @@ namespace AutoActionsEditor
             do
             {
                 int position = text.IndexOf(searchFor, start, ignoreCase
-                    ? StringComparison.CurrentCultureIgnoreCase
-                    : StringComparison.CurrentCulture);
+                    ? StringComparison.OrdinalIgnoreCase
+                    : StringComparison.Ordinal);
                 if (position < 0)
                 {
                     return text;

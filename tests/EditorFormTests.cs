@@ -356,6 +356,10 @@ namespace AutoActionsEditor.Tests
                 + "</AutoActionsList>");
             Assert.AreEqual(new[] { "one.exe", "two.exe", "three.exe", "four.exe" },
                 ((List<Action>)Call(form, "readActionsList", "one-line.xml")).Select(a => a.Command).ToArray());
+            // A file that is not XML throws, and is closed again so that it can be written over.
+            File.WriteAllText("broken.xml", "not xml");
+            Assert.Throws<XmlException>(() => Call(form, "readActionsList", "broken.xml"));
+            File.Open("broken.xml", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
         }
     }
 }
