@@ -456,7 +456,7 @@ namespace AutoActionsEditor
 			this.rbtnActivationStartup.TabIndex = 2;
 			this.rbtnActivationStartup.Text = "Sta&rtup";
 			this.rbtnActivationStartup.UseVisualStyleBackColor = true;
-			this.rbtnActivationStartup.CheckedChanged += new System.EventHandler(this.rbtnActivationProgram_CheckedChanged);
+			this.rbtnActivationStartup.CheckedChanged += new System.EventHandler(this.rbtnActivationStartup_CheckedChanged);
 			//
 			// rbtnActivationWinProg
 			//

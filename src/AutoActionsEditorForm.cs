@@ -787,7 +787,7 @@ namespace AutoActionsEditor
 			this.rbtnScopeWindow.Enabled = false;
 			this.rbtnScopeProgram.Enabled = false;
 		}
-		void rbtnActivationProgram_CheckedChanged(object sender, EventArgs e)
+		void rbtnActivationStartup_CheckedChanged(object sender, EventArgs e)
 		{
 			if (!((RadioButton)sender).Checked)
 				return;
