@@ -926,8 +926,8 @@ namespace AutoActionsEditor
 				
 				// The closer dialog is modal, so the new instance is only started after that
 				// dialog has closed.
-				AutomationProgramCloserForm as1 = new AutomationProgramCloserForm();
-				as1.ShowDialog();
+				AutomationProgramCloserForm closerForm = new AutomationProgramCloserForm();
+				closerForm.ShowDialog();
 				
 				// Restart it!
 				Process.Start(autoItConfig.GetValue("AUTOIT_EXE_PATH"), "auto.au3");
