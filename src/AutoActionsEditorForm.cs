@@ -575,12 +575,8 @@ namespace AutoActionsEditor
 					// edited, the control colour when the list is disabled.
 					if (editing && (lv.SelectedIndices[0] == e.ItemIndex))
 						color = Color.Yellow;
-					SolidBrush brush = new SolidBrush(color);
-					try {
+					using (SolidBrush brush = new SolidBrush(color))
 						_e.Graphics.FillRectangle(brush, textBackgroundBounds);
-					} finally {
-						if (brush != null) ((IDisposable)brush).Dispose();
-					}
 				}
 				
 				// Draw text now
