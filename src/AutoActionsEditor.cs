@@ -47,38 +47,38 @@ namespace AutoActionsEditor {
         /// Separators fill only the first one.
         /// </summary>
         public string[] GetStrings() {
-            string[] allarray = new string[3];
+            string[] columns = new string[3];
             switch (Type) {
                 case ActionType.Command:
-                    allarray[0] = "Command: " + Command;
+                    columns[0] = "Command: " + Command;
                     break;
                 case ActionType.Script:
                     // At most SCRIPT_LINES + 1 pieces are taken, so an extra piece only signals
                     // more text, and blank lines are dropped. A six-line script shows four lines
                     // and then " / ...".
                     string[] lines = ScriptText.Split(new char[] { '\r', '\n' }, SCRIPT_LINES + 1, StringSplitOptions.RemoveEmptyEntries);
-                    allarray[0] = "Script: " + string.Join(SCRIPT_LINES_SEPARATOR, lines, 0, Math.Min(SCRIPT_LINES, lines.Length)) + (lines.Length > SCRIPT_LINES ? SCRIPT_LINES_SEPARATOR + "..." : "");
+                    columns[0] = "Script: " + string.Join(SCRIPT_LINES_SEPARATOR, lines, 0, Math.Min(SCRIPT_LINES, lines.Length)) + (lines.Length > SCRIPT_LINES ? SCRIPT_LINES_SEPARATOR + "..." : "");
                     break;
                 case ActionType.Separator:
-                    allarray[0] = SeparatorTitle;
-                    allarray[1] = "";
-                    allarray[2] = "";
-                    return allarray;
+                    columns[0] = SeparatorTitle;
+                    columns[1] = "";
+                    columns[2] = "";
+                    return columns;
             }
             switch (Activation) {
                 case ActionActivation.Hotkey:
                     // ActivationHotkey must be set for hotkey actions, or reading KeyText here
                     // throws.
-                    allarray[1] = "Hotkey: " + ActivationHotkey.KeyText;
+                    columns[1] = "Hotkey: " + ActivationHotkey.KeyText;
                     break;
                 case ActionActivation.WindowActive:
-                    allarray[1] = "Window active: " + ActivationWindow;
+                    columns[1] = "Window active: " + ActivationWindow;
                     break;
                 case ActionActivation.ProgramActive:
-                    allarray[1] = "Program active: " + ActivationProgram;
+                    columns[1] = "Program active: " + ActivationProgram;
                     break;
                 case ActionActivation.OnStartup:
-                    allarray[1] = "At program startup";
+                    columns[1] = "At program startup";
                     break;
             }
             // Scope applies only to hotkey actions. An undefined Scope value leaves this column
@@ -86,19 +86,19 @@ namespace AutoActionsEditor {
             if (Activation == ActionActivation.Hotkey) {
                 switch (Scope) {
                     case ActionScope.Global:
-                        allarray[2] = "Global";
+                        columns[2] = "Global";
                         break;
                     case ActionScope.WindowSpecific:
-                        allarray[2] = "Window specific: " + ScopeWindow;
+                        columns[2] = "Window specific: " + ScopeWindow;
                         break;
                     case ActionScope.ProgramSpecific:
-                        allarray[2] = "Program specific: " + ScopeProgram;
+                        columns[2] = "Program specific: " + ScopeProgram;
                         break;
                     default:
                         break;
                 }
-            } else allarray[2] = "n/a";
-            return allarray;
+            } else columns[2] = "n/a";
+            return columns;
         }
 
         /// <summary>
